@@ -30,6 +30,19 @@ namespace Sizer
         }
 
         /*
+         * btnOptions_Click opens the options dialog, which keeps
+         * what the user chose.
+         */
+
+        private void btnOptions_Click(object sender, EventArgs e)
+        {
+            using (Options dlg = new Options())
+            {
+                dlg.ShowDialog(this);
+            }
+        }
+
+        /*
          * Form1_FormClosing keeps the window place and size
          * for the next session.
          */
