@@ -33,6 +33,7 @@ public class UtilityTests
         string coded = util.Encode(text, "secret pass");
 
         Assert.NotEqual(text, coded);
+        Assert.Contains("\r\n", coded);
         Assert.Equal(text, util.Decode(coded, "secret pass"));
         Assert.Equal("Error", util.Encode("caf\u00e9", "secret pass"));
     }
