@@ -77,8 +77,11 @@ namespace Sizer
                 throw new Exception("Can not find " + iconFileName + " resource in container file");
 
             }
-            Stream strem = asm.GetManifestResourceStream(strName);
-            return new Icon(strem);
+            // Icon copies the data, so the stream can be closed once it is made.
+            using (Stream strem = asm.GetManifestResourceStream(strName))
+            {
+                return new Icon(strem);
+            }
 
         }
 
@@ -92,10 +95,12 @@ namespace Sizer
                 throw new Exception("Can not find " + xmlFileName + " resource in container file");
 
             }
-            Stream strem = asm.GetManifestResourceStream(strName);
-            XmlDocument doc = new XmlDocument();
-            doc.Load(strem);
-            return doc;
+            using (Stream strem = asm.GetManifestResourceStream(strName))
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.Load(strem);
+                return doc;
+            }
         }
 
 
@@ -121,21 +126,23 @@ namespace Sizer
                 throw new Exception("Can not find " + resourceFileName + " resource in container file");
 
             }
-            Stream strem = asm.GetManifestResourceStream(strName);
             // Relative names are resolved against the current directory, and FileMode.Create
             // overwrites an existing file.
-            FileStream fs = new FileStream(resourceFileName, FileMode.Create);
-            const int size = 1024;
-            byte[] byts = new byte[1024];
-            int readSize;
-            do
+            using (Stream strem = asm.GetManifestResourceStream(strName))
+            using (FileStream fs = new FileStream(resourceFileName, FileMode.Create))
             {
-                // A read of zero marks the end; writing zero bytes on that last pass has no
-                // effect.
-                readSize = strem.Read(byts, 0, size);
-                fs.Write(byts, 0, readSize);
-            } while (readSize != 0);
-            fs.Close();
+                const int size = 1024;
+                byte[] byts = new byte[1024];
+                int readSize;
+                do
+                {
+                    // A read of zero marks the end; writing zero bytes on that last pass has no
+                    // effect.
+                    readSize = strem.Read(byts, 0, size);
+                    fs.Write(byts, 0, readSize);
+                } while (readSize != 0);
+                fs.Close();
+            }
 
         }
 
@@ -150,17 +157,19 @@ namespace Sizer
                 throw new Exception("Can not find " + resourceFileName + " resource in container file");
 
             }
-            Stream strem = asm.GetManifestResourceStream(strName);
-            FileStream fs = new FileStream(destinationFileName, FileMode.Create);
-            const int size = 1024;
-            byte[] byts = new byte[1024];
-            int readSize;
-            do
+            using (Stream strem = asm.GetManifestResourceStream(strName))
+            using (FileStream fs = new FileStream(destinationFileName, FileMode.Create))
             {
-                readSize = strem.Read(byts, 0, size);
-                fs.Write(byts, 0, readSize);
-            } while (readSize != 0);
-            fs.Close();
+                const int size = 1024;
+                byte[] byts = new byte[1024];
+                int readSize;
+                do
+                {
+                    readSize = strem.Read(byts, 0, size);
+                    fs.Write(byts, 0, readSize);
+                } while (readSize != 0);
+                fs.Close();
+            }
 
         }
         /// <summary>

@@ -108,6 +108,10 @@ namespace Sizer
             {
                 // If it can't be written, just use default dimensions.
             }
+            finally
+            {
+                CloseReg(regkey);
+            }
         }
 
         /*
@@ -160,6 +164,10 @@ namespace Sizer
             {
                 // If it can't be written, the current options stay in effect.
             }
+            finally
+            {
+                CloseReg(regkey);
+            }
         }
 
         /*
@@ -209,6 +217,10 @@ namespace Sizer
                 // Should use sane defaults when no values are available.
                 frm.Size = new Size(400, 400);
                 frm.Location = new Point(0, 0);
+            }
+            finally
+            {
+                CloseReg(regkey);
             }
         }
 
@@ -263,6 +275,23 @@ namespace Sizer
                 // Should use sane defaults when no values are available.
                 Form1.pStr = "2-";
                 Form1.iFmt = ImageFormat.Jpeg;
+            }
+            finally
+            {
+                CloseReg(regkey);
+            }
+        }
+
+        /*
+         * CloseReg closes the registry keys that the methods above
+         * opened or created; slots left empty are skipped.
+         */
+
+        private void CloseReg(RegistryKey[] regkey)
+        {
+            foreach (RegistryKey rk in regkey)
+            {
+                if (rk != null) rk.Close();
             }
         }
 
