@@ -21,7 +21,7 @@ namespace Sizer
             {
                 throw new Exception("Specified file does not exist");
             }
-            asm = System.Reflection.Assembly.LoadFrom(containerFile);
+            asm = Assembly.LoadFrom(containerFile);
         }
 
 
@@ -132,7 +132,7 @@ namespace Sizer
             using (FileStream fs = new FileStream(resourceFileName, FileMode.Create))
             {
                 const int size = 1024;
-                byte[] byts = new byte[1024];
+                byte[] byts = new byte[size];
                 int readSize;
                 do
                 {
@@ -161,7 +161,7 @@ namespace Sizer
             using (FileStream fs = new FileStream(destinationFileName, FileMode.Create))
             {
                 const int size = 1024;
-                byte[] byts = new byte[1024];
+                byte[] byts = new byte[size];
                 int readSize;
                 do
                 {
