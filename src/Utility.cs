@@ -122,7 +122,7 @@ namespace Sizer
         public void SetOpts()
         {
             RegistryKey[] regkey = new RegistryKey[20];
-            int actual = 1;
+            int fmtNum = 1;
 
             try
             {
@@ -147,10 +147,10 @@ namespace Sizer
                 // Formats are stored as 1 = Jpeg, 2 = Bmp, 3 = Png, 4 = Gif; anything not matched
                 // stays at 1. GetOpts reads the same numbers back, so the two must change
                 // together.
-                if (Form1.iFmt == ImageFormat.Bmp) actual = 2;
-                if (Form1.iFmt == ImageFormat.Png) actual = 3;
-                if (Form1.iFmt == ImageFormat.Gif) actual = 4;
-                regkey[5].SetValue("", actual, RegistryValueKind.DWord);
+                if (Form1.iFmt == ImageFormat.Bmp) fmtNum = 2;
+                if (Form1.iFmt == ImageFormat.Png) fmtNum = 3;
+                if (Form1.iFmt == ImageFormat.Gif) fmtNum = 4;
+                regkey[5].SetValue("", fmtNum, RegistryValueKind.DWord);
 
                 regkey[6] = regkey[3].CreateSubKey("Defld");
                 if (regkey[6] == null) return;
@@ -179,7 +179,7 @@ namespace Sizer
         {
             // The path must match the subkeys created in SetReg.
             string strKey = @"Software\Northwind Labs\Sizer\";
-            string title = "";
+            string strPath = "";
             Point LastPos = new Point();
             Size LastSize = new Size();
             RegistryKey[] regkey = new RegistryKey[20];
@@ -187,8 +187,8 @@ namespace Sizer
             try
             {
                 // Get window position
-                title = strKey + "Position";
-                regkey[0] = Registry.CurrentUser.OpenSubKey(title);
+                strPath = strKey + "Position";
+                regkey[0] = Registry.CurrentUser.OpenSubKey(strPath);
                 if (regkey[0] == null) return;
 
                 regkey[1] = regkey[0].OpenSubKey("LocX");
@@ -233,40 +233,40 @@ namespace Sizer
         public void GetOpts()
         {
             string strKey = @"Software\Northwind Labs\Sizer\Options\";
-            string title = "";
-            int actual = 0;
+            string strPath = "";
+            int fmtNum = 0;
             RegistryKey[] regkey = new RegistryKey[20];
 
             try
             {
                 // Get Prefix
-                title = strKey + "Prefix";
-                regkey[0] = Registry.CurrentUser.OpenSubKey(title);
+                strPath = strKey + "Prefix";
+                regkey[0] = Registry.CurrentUser.OpenSubKey(strPath);
                 if (regkey[0] == null) return;
                 // Each option returns early if its key is absent, so later options keep their
                 // current values; only an exception resets prefix and format.
                 Form1.pStr = (String)regkey[0].GetValue("");
 
                 // Get Format
-                title = strKey + "Format";
-                regkey[1] = Registry.CurrentUser.OpenSubKey(title);
+                strPath = strKey + "Format";
+                regkey[1] = Registry.CurrentUser.OpenSubKey(strPath);
                 if (regkey[1] == null) return;
                 // Values not in 1 to 4 leave the current format unchanged.
-                actual = (int)regkey[1].GetValue("");
-                if (actual == 1) Form1.iFmt = ImageFormat.Jpeg;
-                if (actual == 2) Form1.iFmt = ImageFormat.Bmp;
-                if (actual == 3) Form1.iFmt = ImageFormat.Png;
-                if (actual == 4) Form1.iFmt = ImageFormat.Gif;
+                fmtNum = (int)regkey[1].GetValue("");
+                if (fmtNum == 1) Form1.iFmt = ImageFormat.Jpeg;
+                if (fmtNum == 2) Form1.iFmt = ImageFormat.Bmp;
+                if (fmtNum == 3) Form1.iFmt = ImageFormat.Png;
+                if (fmtNum == 4) Form1.iFmt = ImageFormat.Gif;
 
                 // Get Defld
-                title = strKey + "Defld";
-                regkey[2] = Registry.CurrentUser.OpenSubKey(title);
+                strPath = strKey + "Defld";
+                regkey[2] = Registry.CurrentUser.OpenSubKey(strPath);
                 if (regkey[2] == null) return;
                 Form1.defld = (String)regkey[2].GetValue("");
 
                 // Get Orfld
-                title = strKey + "Orfld";
-                regkey[3] = Registry.CurrentUser.OpenSubKey(title);
+                strPath = strKey + "Orfld";
+                regkey[3] = Registry.CurrentUser.OpenSubKey(strPath);
                 if (regkey[3] == null) return;
                 Form1.orfld = (int)regkey[3].GetValue("");
             }
