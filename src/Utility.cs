@@ -365,9 +365,6 @@ namespace Sizer
                 lf.lfHeight = (int)regkey.GetValue("");
 
                 regkey = rb.OpenSubKey("lfWidth");
-                lf.lfWidth = (int)regkey.GetValue("");               
-
-                regkey = rb.OpenSubKey("lfWidth");
                 lf.lfWidth = (int)regkey.GetValue("");
 
                 regkey = rb.OpenSubKey("lfEscapement");
