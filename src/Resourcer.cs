@@ -141,7 +141,6 @@ namespace Sizer
                     readSize = strem.Read(byts, 0, size);
                     fs.Write(byts, 0, readSize);
                 } while (readSize != 0);
-                fs.Close();
             }
 
         }
@@ -168,7 +167,6 @@ namespace Sizer
                     readSize = strem.Read(byts, 0, size);
                     fs.Write(byts, 0, readSize);
                 } while (readSize != 0);
-                fs.Close();
             }
 
         }
